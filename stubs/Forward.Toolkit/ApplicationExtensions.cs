@@ -12,13 +12,12 @@ namespace Forward.Toolkit.WPF.Extensions
         /// <summary>
         /// Загружает словарь ресурсов и добавляет его в ресурсы приложения.
         /// </summary>
-        /// <param name="path">Путь к словарю (например "/Themes/Generic.xaml")</param>
-        /// <param name="absolute">true - path уже полный URI; false - путь внутри вызывающей сборки</param>
+        /// <param name="path">Путь к словарю в вызывающей сборке (например "/Themes/Generic.xaml")</param>
+        /// <param name="flag">Флаг инструментария; SharedNetExam передаёт false, заглушка его не использует</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void RegisterResource(this Application application, string path, bool absolute)
+        public static void RegisterResource(this Application application, string path, bool flag)
         {
-            string uri = absolute ? path
-                : "pack://application:,,,/" + Assembly.GetCallingAssembly().GetName().Name + ";component" + path;
+            string uri = "pack://application:,,,/" + Assembly.GetCallingAssembly().GetName().Name + ";component" + path;
             application.Resources.MergedDictionaries.Add(new ResourceDictionary { Source = new Uri(uri, UriKind.Absolute) });
         }
     }
