@@ -119,8 +119,6 @@ namespace SharedNetExam.Tests
             var expected = typeof(QuestionContract).GetProperties().Concat(typeof(TheoryArticleContract).GetProperties())
                 .Select(p => p.Name).Where(n => n != "Image" && n != "BigImage");
             Assert.Equal(expected, raised);
-            Assert.Contains("IsCorrectAnswered", raised);
-            Assert.Contains("MainText", raised);
         }
 
         private static T RoundTrip<T>(T value)
