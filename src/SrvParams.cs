@@ -22,7 +22,7 @@ namespace SharedNetExam
                 tcpBind.MaxBufferPoolSize = int.MaxValue;
                 tcpBind.MaxBufferSize = int.MaxValue;
                 tcpBind.MaxReceivedMessageSize = int.MaxValue;
-                tcpBind.Security.Mode = SecurityMode.None;
+                tcpBind.Security.Mode = SecurityMode.Transport;
                 tcpBind.ReceiveTimeout = TimeSpan.MaxValue;
                 tcpBind.ReliableSession.InactivityTimeout = TimeSpan.MaxValue;
                 tcpBind.OpenTimeout = TimeSpan.FromMinutes(1);
