@@ -118,7 +118,7 @@ namespace SharedNetExam
         }
 
         /// <summary>
-        /// Блок, в котором находится данный вопрос (от 1 по 4)
+        /// Блок, в котором находится данный вопрос (от 1 по 4, 0 если номер вне блоков)
         /// </summary>
         public int BlockNum
         {
@@ -133,7 +133,7 @@ namespace SharedNetExam
                 if (Num >= 16 && Num <= 20)
                     return 4;
 
-                throw new Exception("GetBlockNum - Нет такого блока");
+                return 0;
             }
         }
 

@@ -100,8 +100,8 @@ namespace SharedNetExam.Tests
         {
             var blocks = Enumerable.Range(1, 20).Select(n => new QuestionContract { Num = n }.BlockNum);
             Assert.Equal(Enumerable.Range(1, 20).Select(n => (n + 4) / 5), blocks);
-            Assert.Throws<Exception>(() => new QuestionContract { Num = 0 }.BlockNum);
-            Assert.Throws<Exception>(() => new QuestionContract { Num = 21 }.BlockNum);
+            Assert.Equal(0, new QuestionContract { Num = 0 }.BlockNum);
+            Assert.Equal(0, new QuestionContract { Num = 21 }.BlockNum);
         }
 
         [Fact]
